@@ -1,0 +1,49 @@
+using UnityEngine;
+
+ /// <summary>
+ /// Edit-button handler for the subject-codes card. Its open flag is checked by the other menus
+ /// before they open.
+ /// </summary>
+ public class MIDSTREAM : MonoBehaviour 
+{
+	bool canOpenMenu = false;
+	public static bool mIDSTREAMIsOpen = false;
+	float downTime = 0;
+
+	void Start () 
+	{
+		
+	}
+	
+	void Update () 
+	{
+		
+	}
+	void OnGUI()  
+	{
+		if(FullSetup.mIDSTREAMEditButRec.Contains(Event.current.mousePosition))
+		{
+			if(Input.GetMouseButtonDown(0))
+			{
+				downTime += Time.deltaTime;
+			}
+			if(Input.GetMouseButtonUp(0))
+			{
+				if(downTime > ScreenInfo.touchTapTime)
+				{
+					// Once set, the other menus refuse to open, because nothing here sets this
+					// flag back to false.
+					mIDSTREAMIsOpen = true;
+					IsOpenIsTrue();
+					downTime = 0;
+				}
+			}
+		}
+		if(mIDSTREAMIsOpen)
+		{
+		}
+	}
+	public void IsOpenIsTrue()
+	{
+	}
+}
