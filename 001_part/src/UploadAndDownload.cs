@@ -86,6 +86,9 @@ public partial class UploadAndDownload : MonoBehaviour
                 onUploadProgressInvoker(www.uploadProgress);
         }else{
             if(!string.IsNullOrEmpty(www.error)){
+                // The transfer is over, so the component is free for the next one.
+                isDownloading = false;
+                isUploading = false;
                 if(onErrorInvoker != null)
                     onErrorInvoker(www.error);
             }else{

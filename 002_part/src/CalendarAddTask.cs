@@ -398,17 +398,13 @@ public class CalendarAddTask : MonoBehaviour {
 					}
 					if(Input.GetMouseButtonUp(0)){
 						if(downTime > ScreenInfo.touchTapTime){
-							// Loading an existing file happens only when the read is already done
-							// in the same pass. If not, the fields keep whatever they held before.
+							// The day's file is checked here and read by CalendarSaveLocal's next
+							// Update; its values are applied below once that read is done.
 							// ResetValues runs only when the file does not exist.
-							CalendarSaveLocal.getCurrentFilePath = true;
+							CalendarSaveLocal.currentFilePath = "Assets/SaveFiles/Local/Calendar/Task_2016-" + currentMonth.ToString() + "-" + currentDay.ToString() + ".txt";
 							CalendarSaveLocal.CheckIfFileExist(CalendarSaveLocal.currentFilePath);	
 							if(CalendarSaveLocal.addTaskFileExists){
 								CalendarSaveLocal.addTaskReadBool = true;
-								if(CalendarSaveLocal.addTaskReadDoneBool){
-									SetValuesOfSaveFile();
-									CalendarSaveLocal.addTaskReadDoneBool = false;
-								}
 							}
 							if(CalendarSaveLocal.addTaskFileExists == false){
 								ResetValues();
@@ -420,6 +416,10 @@ public class CalendarAddTask : MonoBehaviour {
 					}
 				}
 			}
+		}
+		if(CalendarSaveLocal.addTaskReadDoneBool){
+			SetValuesOfSaveFile();
+			CalendarSaveLocal.addTaskReadDoneBool = false;
 		}
 		// The popup and month views are hidden every frame while the add screen is open. The
 		// Confirm tap puts them back.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 public class DataSorting : MonoBehaviour
 {
 
-	string url = "http://staffdata.example/StaffData.txt";
+	public string url = "http://staffdata.example/StaffData.txt";
 
 	string fileName = "StaffData.txt";
 	string filePath = string.Empty;
@@ -82,6 +82,9 @@ public class DataSorting : MonoBehaviour
 	// Use this for initialization
 	void Awake ()
 	{
+			// Assigned, not added: the events are static and outlive a reloaded scene.
+			UploadAndDownload.onDownloadCompleteInvoker = OnDownloadComplete;
+			UploadAndDownload.onSavedInvoker = OnSavedToDisk;
 
 			filePath = Application.persistentDataPath + "/" +fileName;
 
@@ -119,6 +122,10 @@ public class DataSorting : MonoBehaviour
 
 
 		filePath = path;
+		ReadData();
+		SortData();
+		MainUI.reloadDat = true;
+		Application.LoadLevel(0);
 	}
 
 	// Update is called once per frame
@@ -127,20 +134,12 @@ public class DataSorting : MonoBehaviour
 		if (refreshNo)
 		{
 			RetrieveData();
-			ReadData();
-			SortData();
-			MainUI.reloadDat = true;
-			Application.LoadLevel(0);
 			refreshNo = false;
 		}
 
 		if (refresh)
 		{
 			RetrieveData();
-			ReadData();
-			SortData();
-			MainUI.reloadDat = true;
-			Application.LoadLevel(0);
 			refresh = false;
 		}
 	}

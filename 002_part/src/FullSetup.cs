@@ -69,7 +69,10 @@ public class FullSetup : MonoBehaviour
 	float roundBoxStartY;
 	float roundBoxGapY;
 
-	Vector2 scrollPos;
+	/// <summary>
+	/// Static so the sub-menus can take a tap into the content space the edit buttons lie in.
+	/// </summary>
+	public static Vector2 scrollPos;
 	Rect scrollRect;
 	Rect scrollViewRect; 
 

@@ -105,7 +105,7 @@ public class GradeSetup : MonoBehaviour
 
 		// Opens only when no other setup menu is open, so at most one full-screen menu shows at a
 		// time.
-		if(FullSetup.gradeEditButRec.Contains(Event.current.mousePosition) && canOpenMenu && !gradeIsOpen)
+		if(FullSetup.gradeEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos) && canOpenMenu && !gradeIsOpen)
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

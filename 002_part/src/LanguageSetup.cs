@@ -109,7 +109,7 @@ public class LanguageSetup : MonoBehaviour
 
 		// Requires the menu to be closed and no other menu to be open. This stops the same tap
 		// from opening two menus.
-		if(FullSetup.languageEditButRec.Contains(Event.current.mousePosition) && canOpenMenu && !languageIsOpen)
+		if(FullSetup.languageEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos) && canOpenMenu && !languageIsOpen)
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

@@ -21,7 +21,7 @@ using UnityEngine;
 	}
 	void OnGUI()  
 	{
-		if(FullSetup.mIDSTREAMEditButRec.Contains(Event.current.mousePosition))
+		if(FullSetup.mIDSTREAMEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

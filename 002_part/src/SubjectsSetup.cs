@@ -207,7 +207,7 @@ public class SubjectsSetup : MonoBehaviour
 
 		// Opens the menu only when no other setup menu is open. A press must last longer than
 		// touchTapTime before release counts as a tap.
-		if(FullSetup.subjectsEditButRec.Contains(Event.current.mousePosition) && canOpenMenu == true)
+		if(FullSetup.subjectsEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos) && canOpenMenu == true)
 		{
 			if(Input.GetMouseButtonDown(0) && subjectsIsOpen == false)
 			{

@@ -26,7 +26,7 @@ public class SubstitutionSetup : MonoBehaviour
 
 	void OnGUI()
 	{
-		if(FullSetup.substitutionEditButRec.Contains(Event.current.mousePosition))
+		if(FullSetup.substitutionEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

@@ -141,7 +141,7 @@ public class TeachersSetup : MonoBehaviour
 	{
 		IsOpenIsTrue();
 
-		if(FullSetup.teachersEditButRec.Contains(Event.current.mousePosition) && canOpenMenu == true)
+		if(FullSetup.teachersEditButRec.Contains(Event.current.mousePosition + FullSetup.scrollPos) && canOpenMenu == true)
 		{
 			if(Input.GetMouseButtonDown(0) && teachersIsOpen == false)
 			{
