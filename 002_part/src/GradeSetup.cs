@@ -99,8 +99,8 @@ public class GradeSetup : MonoBehaviour
 	}
 	void OnGUI()  
 	{
-		// Runs every pass. It can only set canOpenMenu to true; it is cleared only when this menu
-		// opens.
+		// Runs every pass. It sets canOpenMenu only while every menu is closed, and clears it
+		// while any menu is open.
 		IsOpenIsTrue();
 
 		// Opens only when no other setup menu is open, so at most one full-screen menu shows at a
@@ -172,6 +172,10 @@ public class GradeSetup : MonoBehaviour
 			if(!LanguageSetup.languageIsOpen && !gradeIsOpen && !SubjectsSetup.subjectsIsOpen && !TeachersSetup.teachersIsOpen && !ClassroomsSetup.classroomsIsOpen && !SubstitutionSetup.substitutionIsOpen && !MIDSTREAM.mIDSTREAMIsOpen)
         {
             canOpenMenu = true;
+        }
+        else
+        {
+            canOpenMenu = false;
         }
 	}
 }

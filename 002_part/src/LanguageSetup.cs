@@ -187,5 +187,9 @@ public class LanguageSetup : MonoBehaviour
         {
             canOpenMenu = true;
         }
+        else
+        {
+            canOpenMenu = false;
+        }
 	}
 }

@@ -397,5 +397,9 @@ public class SubjectsSetup : MonoBehaviour
 		{
 			canOpenMenu = true;
 		}
+		else
+		{
+			canOpenMenu = false;
+		}
 	}
 }

@@ -239,5 +239,9 @@ public class TeachersSetup : MonoBehaviour
 		{
 			canOpenMenu = true;
 		}
+		else
+		{
+			canOpenMenu = false;
+		}
 	}
 }
