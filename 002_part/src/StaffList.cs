@@ -134,8 +134,8 @@ public class StaffList : MonoBehaviour
 		for (int index = 0; index <= Textures.amountStaff; index++) 
 		{
 			// mousePosition is in scroll-content space here, so taps are tested against the
-			// scrolled card positions.
-			if (staffListBoxRec [index].Contains (Event.current.mousePosition)) 
+			// scrolled card positions. While a details page shows, a tap is its back button's.
+			if (staffListBoxRec [index].Contains (Event.current.mousePosition) && displayInformation == false) 
 			{
 				if (Input.GetMouseButtonDown (0)) 
 				{

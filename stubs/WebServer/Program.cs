@@ -20,20 +20,28 @@ public static class StubServer
 			FileProvider = new PhysicalFileProvider(root),
 			ServeUnknownFileTypes = true
 		});
-		// After the files, so that a GET of a file never reaches the POST route.
-		app.UseRouting();
-		app.MapPost("/{**rest}", async (HttpRequest request) =>
+		// What no file answers: a POST is an upload, anything else is not found.
+		app.Run(async context =>
 		{
-			IFormCollection form = await request.ReadFormAsync();
+			if (context.Request.Method != "POST")
+			{
+				context.Response.StatusCode = 404;
+				return;
+			}
+			IFormCollection form = await context.Request.ReadFormAsync();
 			IFormFile file = form.Files["file"];
 			if (file == null)
-				return Results.BadRequest("No file part named file.\n");
+			{
+				context.Response.StatusCode = 400;
+				await context.Response.WriteAsync("No file part named file.\n");
+				return;
+			}
 			string folder = Path.Combine(root, form["path"].ToString());
 			Directory.CreateDirectory(folder);
 			string saved = Path.Combine(folder, Path.GetFileName(file.FileName));
 			using (FileStream stream = File.Create(saved))
 				await file.CopyToAsync(stream);
-			return Results.Text("Saved " + Path.GetRelativePath(root, saved) + " (" + file.Length + " bytes, frame " + form["frameCount"] + ")\n");
+			await context.Response.WriteAsync("Saved " + Path.GetRelativePath(root, saved) + " (" + file.Length + " bytes, frame " + form["frameCount"] + ")\n");
 		});
 		return app;
 	}

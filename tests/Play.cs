@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives the Player's own scenes through its Session, as a user's commands would. The scripts'
+/// statics outlive a scene, as in Unity, so each start resets them first, as a new run of the app.
+/// </summary>
+public static class Play
+{
+	public static string Start(string scene, string url = null, string data = null)
+	{
+		foreach (Type type in typeof(MainUI).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+		{
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!field.IsLiteral && !field.IsInitOnly)
+					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+			}
+			type.TypeInitializer?.Invoke(null, null);
+		}
+		Host.log.Clear();
+		data = data ?? NewFolder();
+		Session.Start(scene, 480, 800, url, data);
+		return data;
+	}
+
+	/// <summary>A new empty folder, also the working folder, with the calendar's save folder in it.</summary>
+	public static string NewFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "player-tests", Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(folder, "Assets/SaveFiles/Local/Calendar"));
+		Directory.SetCurrentDirectory(folder);
+		return folder;
+	}
+
+	public static void Run(params string[] commands)
+	{
+		foreach (string command in commands)
+			Session.Run(command);
+	}
+
+	/// <summary>Runs frames until the condition holds, for at most five seconds.</summary>
+	public static void Until(Func<bool> condition)
+	{
+		for (int i = 0; i < 300 && !condition(); i++)
+			Session.Run("wait 1");
+		Assert.True(condition());
+	}
+
+	public static bool Drew(string what)
+	{
+		return Host.drawn.Any(d => d.what == what);
+	}
+
+	public static Rect RectOf(string what)
+	{
+		return Host.drawn.First(d => d.what == what).rect;
+	}
+
+	public static bool Logged(string line)
+	{
+		return Host.log.Contains(line);
+	}
+}
