@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,17 +15,22 @@ using Xunit;
 /// </summary>
 public static class Play
 {
+	static Dictionary<FieldInfo, object> initial;
+
 	public static string Start(string scene, string url = null, string data = null)
 	{
-		foreach (Type type in typeof(MainUI).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+		if (initial == null)
 		{
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			initial = new Dictionary<FieldInfo, object>();
+			foreach (Type type in typeof(MainUI).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
 			{
-				if (!field.IsLiteral && !field.IsInitOnly)
-					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+				RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+					initial[field] = field.GetValue(null) is Array array ? array.Clone() : field.GetValue(null);
 			}
-			type.TypeInitializer?.Invoke(null, null);
 		}
+		foreach (KeyValuePair<FieldInfo, object> field in initial)
+			field.Key.SetValue(null, field.Value is Array array ? array.Clone() : field.Value);
 		Host.log.Clear();
 		data = data ?? NewFolder();
 		Session.Start(scene, 480, 800, url, data);

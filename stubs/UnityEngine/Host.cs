@@ -143,7 +143,7 @@ namespace UnityEngine
 			catch (TargetInvocationException e)
 			{
 				// As in Unity, an exception in a script is logged and the loop goes on.
-				Write(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+				Write(e.InnerException.GetType().Name + ": " + e.InnerException.Message + e.InnerException.StackTrace);
 			}
 		}
 	}
