@@ -35,6 +35,7 @@ public class TransferTests : IClassFixture<Server>
 		string folder = Play.NewFolder();
 		transfer.downloadDirectory = folder;
 		transfer.Download(server.url + "/StaffData.txt", true, false);
+		Host.RunFrame();
 		RunUntilIdle();
 
 		string saved = Path.Combine(folder, "StaffData.txt");
@@ -54,6 +55,7 @@ public class TransferTests : IClassFixture<Server>
 		string file = Path.Combine(Play.NewFolder(), "notes.txt");
 		File.WriteAllText(file, "file body");
 		transfer.UploadFile(server.url + "/upload", "uploads", file);
+		Host.RunFrame();
 		RunUntilIdle();
 		transfer.UploadBytes(server.url + "/upload", "uploads/bytes", "raw.bin", Encoding.UTF8.GetBytes("byte body"));
 		RunUntilIdle();

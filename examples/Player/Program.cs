@@ -30,7 +30,15 @@ public static class Program
 			else if (args[i] == "--data")
 				data = args[i + 1];
 		}
-		Session.Start(args[0], width, height, url, data);
+		try
+		{
+			Session.Start(args[0], width, height, url, data);
+		}
+		catch (ArgumentException e)
+		{
+			Console.Error.WriteLine(e.Message);
+			return 2;
+		}
 		string line;
 		while (!Host.quit && (line = Console.ReadLine()) != null)
 		{
