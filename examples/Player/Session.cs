@@ -33,7 +33,7 @@ public static class Session
 			case "tap":
 				Host.mousePosition = Point(words);
 				Host.mouseDown = true;
-				Host.RunFrame();
+				Frame();
 				Host.mouseUp = true;
 				Frame();
 				return null;
