@@ -32,16 +32,16 @@ public class SetupTests
 		Play.Run(subjectsEdit, "wait 1");
 		Assert.True(Play.Drew("Creative Arts") || Play.Drew("Life Sciences"));
 		TapSubjectRows(0, 1);
-		TapSubjectRows(1, 1);
-		Assert.False(SubjectsSetup.selectedSubjectsJuniorBool[1]);
+		TapSubjectRows(0, 0);
+		Assert.False(SubjectsSetup.selectedSubjectsJuniorBool[0]);
 
-		TapSubjectRows(1, 6);
+		TapSubjectRows(2, 6);
 		Play.Run("wheel 240 400 500");
-		TapSubjectRows(7, 9, 500);
+		TapSubjectRows(7, 10, 500);
 		Assert.True(SubjectsSetup.subjectsIsOpen);
-		TapSubjectRows(10, 10, 500);
+		TapSubjectRows(11, 11, 500);
 		Assert.False(SubjectsSetup.subjectsIsOpen);
-		Assert.Equal(new[] { 0, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, SubjectsSetup.selectedSubjectsJunior);
+		Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 }, SubjectsSetup.selectedSubjectsJunior);
 	}
 
 	[Fact]
@@ -51,10 +51,12 @@ public class SetupTests
 		Play.Run(gradeEdit, "tap 100 250", subjectsEdit, "wait 1");
 		Assert.True(Play.Drew("Mathmatical Lit."));
 		TapSubjectRows(0, 5);
-		Assert.True(SubjectsSetup.subjectsIsOpen);
+		TapSubjectRows(1, 1);
 		TapSubjectRows(6, 6);
+		Assert.True(SubjectsSetup.subjectsIsOpen);
+		TapSubjectRows(1, 1);
 		Assert.False(SubjectsSetup.subjectsIsOpen);
-		Assert.Equal(6, SubjectsSetup.selectedSubjectsSenior[7]);
+		Assert.Equal(new[] { 0, 0, 2, 3, 4, 5, 6, 1 }, SubjectsSetup.selectedSubjectsSenior);
 	}
 
 	[Fact]
@@ -65,9 +67,9 @@ public class SetupTests
 		Assert.True(Play.Drew("English (HL)") && !Play.Drew("Profile Setup"));
 		Play.Run("tap 100 155", "wait 1");
 		Assert.True(Play.Drew("charl"));
-		Play.Run("tap 100 356", "tap 100 155", "wait 1");
+		Play.Run("tap 100 356", "tap 100 256", "wait 1");
 
-		Assert.Equal("charl", TeachersSetup.teacherForSubject[0]);
+		Assert.Equal(new[] { "charl", null }, TeachersSetup.teacherForSubject[0..2]);
 		Assert.False(TeacherSelect.teachersSelectIsOpen);
 	}
 
@@ -89,13 +91,17 @@ public class SetupTests
 	public void OnlyOneMenuOpensAtATime()
 	{
 		Play.Start("setup");
-		Play.Run(subjectsEdit, languageEdit);
+		Play.Run(subjectsEdit, languageEdit, gradeEdit);
 		Assert.True(SubjectsSetup.subjectsIsOpen);
-		Assert.False(LanguageSetup.languageIsOpen);
+		Assert.False(LanguageSetup.languageIsOpen || GradeSetup.gradeIsOpen);
 
 		Play.Start("setup");
-		Play.Run("wheel 240 400 616", "tap 380 573", "wheel 240 400 -616", languageEdit);
+		string[] midstreamThenLanguage = { "wheel 240 400 616", "tap 380 573", "wheel 240 400 -616", languageEdit };
+		Play.Run(midstreamThenLanguage);
 		Assert.True(MIDSTREAM.mIDSTREAMIsOpen);
 		Assert.False(LanguageSetup.languageIsOpen);
+		Play.Run(midstreamThenLanguage);
+		Assert.False(MIDSTREAM.mIDSTREAMIsOpen);
+		Assert.True(LanguageSetup.languageIsOpen);
 	}
 }

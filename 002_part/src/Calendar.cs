@@ -51,9 +51,9 @@ public class Calendar : MonoBehaviour {
 		currentDaysInMonth = System.DateTime.DaysInMonth(System.DateTime.Now.Year,System.DateTime.Now.Month);
 
 		augustFirstDayDayOfWeek = (int)augustFirst.DayOfWeek;
-		// Last slot is start weekday plus days in month minus one; weekday 3 with 30 days gives
-		// slots 3 to 32.
-		augustLastDayDayOfMonth = augustFirstDayDayOfWeek + currentDaysInMonth - 1;
+		// Last slot is start weekday plus August's 31 days minus one; weekday 6 (a Saturday)
+		// gives slots 6 to 36.
+		augustLastDayDayOfMonth = augustFirstDayDayOfWeek + System.DateTime.DaysInMonth(augustFirst.Year, augustFirst.Month) - 1;
 		// Slots 1 to 42 form six rows of seven, and slot 0 stays unset. Columns step x3+x2, which
 		// is 12.5% of width: 50, 175, 300 pixels at 1000 wide.
 		for (int n = 1; n <= 42; n++) {

@@ -389,9 +389,9 @@ public class CalendarAddTask : MonoBehaviour {
 		}	
 		for (int a = 1; a <= 6; a++) {
 			if(showAddTaskIndexMatrixBool[a] == true){
-				// A tap counts only when the press lasted longer than ScreenInfo.touchTapTime.
-				// downTime builds up on frames with the button down and goes back to 0 only after
-				// a tap is accepted.
+				// A release counts as a tap when downTime is over ScreenInfo.touchTapTime.
+				// downTime grows by the press frame's delta and goes back to 0 only after a tap
+				// is accepted.
 				if(addTaskLabelAddNewIndexMatrix[a].Contains(Event.current.mousePosition)){
 					if(Input.GetMouseButtonDown(0)){
 						downTime += Time.deltaTime;	

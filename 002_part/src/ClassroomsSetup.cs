@@ -34,7 +34,8 @@ using UnityEngine;
 				// ScreenInfo.touchTapTime.
 				if(downTime > ScreenInfo.touchTapTime)
 				{
-					classroomsIsOpen = true;
+					// A second tap clears the flag again, so the other menus can open.
+					classroomsIsOpen = !classroomsIsOpen;
 					IsOpenIsTrue();
 					downTime = 0;
 				}

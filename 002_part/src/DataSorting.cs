@@ -54,6 +54,8 @@ public class DataSorting : MonoBehaviour
 			for(int a=0;a<fileLenght;a++)
 			{
 				newDat = unsortedData[a].Split(',');
+				// A blank or short line gets empty fields up to the eleven read below.
+				Array.Resize(ref newDat, Math.Max(newDat.Length, 11));
 				teacherData[a] = new List<string>();
 				teacherData[a].Add(newDat[0]);
 				teacherData[a].Add(newDat[1]);

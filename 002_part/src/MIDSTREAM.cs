@@ -31,9 +31,8 @@ using UnityEngine;
 			{
 				if(downTime > ScreenInfo.touchTapTime)
 				{
-					// Once set, the other menus refuse to open, because nothing here sets this
-					// flag back to false.
-					mIDSTREAMIsOpen = true;
+					// While set, the other menus refuse to open; a second tap clears it again.
+					mIDSTREAMIsOpen = !mIDSTREAMIsOpen;
 					IsOpenIsTrue();
 					downTime = 0;
 				}

@@ -128,6 +128,12 @@ float	i03GapY;
 	string selectedMailAddress;
 
 		float downTime = 0;
+
+	/// <summary>
+	/// The frame in which Escape closed a page. OnGUI runs several times a frame with the key still
+	/// down, so that frame's later passes must not take it for Escape on the list.
+	/// </summary>
+	int escapeClosedFrame = -1;
 	
 	void Start ()
 	{
@@ -283,7 +289,7 @@ topBarRec = new Rect(0,0,topBarWidth,topBarHeight);
 	
 	void OnGUI()
 	{
-		if(Input.GetKeyDown(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape) && escapeClosedFrame != Time.frameCount)
 		{
 			if(!displayInformation)
 			{
@@ -480,6 +486,7 @@ topBarRec = new Rect(0,0,topBarWidth,topBarHeight);
 					displayInformation = false;
 					canOpenInformation = true;
 					downTime = 0;
+					escapeClosedFrame = Time.frameCount;
 				}
 				
 				if (backButRec.Contains(Event.current.mousePosition))
@@ -577,6 +584,7 @@ topBarRec = new Rect(0,0,topBarWidth,topBarHeight);
 				{
 					displayAppInformation = false;
 					canOpenInformation = true;
+					escapeClosedFrame = Time.frameCount;
 				}
 
 
@@ -622,7 +630,9 @@ topBarRec = new Rect(0,0,topBarWidth,topBarHeight);
 		screenWidth = Screen.width;
 		screenHeight = Screen.height;
 		
-		scrollRectHeight = staffListBoxStartY+staffListBoxHeight;
+		// Starts from 0, as in Start, where the card fields are still unset; the loop below adds
+		// each card and the margins.
+		scrollRectHeight = 0;
 		
 		staffListBoxWidth = screenWidth * .95951f;
 		staffListBoxHeight = screenHeight * .22727f;

@@ -15,7 +15,7 @@ public class StaffList : MonoBehaviour
 	Rect selectedRect;
 
 	/// <summary>
-	/// Holds five cards; Textures.amountStaff must stay at or below 4.
+	/// Sized in Start to hold a card for each of Textures' staff textures.
 	/// </summary>
 	Rect[] staffListBoxRec = new Rect[5];
 
@@ -82,6 +82,7 @@ public class StaffList : MonoBehaviour
 		backButRec = new Rect (backButBoxStartX, backButBoxStartY, backButBoxWidth, backButBoxHeight);
 
 		// SET ALL STAFF LIST RECS
+		staffListBoxRec = new Rect[Textures.amountStaff + 1];
 		for (int index = 0; index <= Textures.amountStaff; index++) 
 		{
 			// Each card is placed one gap plus one card height below the last, and the scroll
@@ -194,9 +195,12 @@ public class StaffList : MonoBehaviour
 			if (touch.phase == TouchPhase.Moved)
 			{
 				canOpenInformation = false;
-				// The finger's movement is tripled to speed up scrolling. The Moved branch turns
-				// canOpenInformation off and then on again in the same frame.
+				// The finger's movement is tripled to speed up scrolling. canOpenInformation stays
+				// off until the finger lifts, after the cards have seen that release.
 				scrollPos.y += touch.deltaPosition.y * 3;
+			}
+			if (touch.phase == TouchPhase.Ended)
+			{
 				canOpenInformation = true;
 			}
 		}

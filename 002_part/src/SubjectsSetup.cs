@@ -176,10 +176,11 @@ public class SubjectsSetup : MonoBehaviour
 			subjectsBoxRecStartY = subjectsBoxRecStartY + subjectsBoxRecGapY;
 		}
 
-		// Only the junior divider rects are built. The senior divider array keeps default rects.
+		// The senior list starts where the junior list does, so both share the divider rects.
 		for(int i = 0; i <= 3; i++)
 		{
 			lineJuniorDeviderRec[i] = new Rect( lineDeviderRecStartX, lineDeviderRecStartY, lineDeviderRecWidth, lineDeviderRecHeight );
+			lineSeniorDeviderRec[i] = lineJuniorDeviderRec[i];
 			lineDeviderRecStartY = lineDeviderRecStartY + lineDeviderRecGapY;
 		}
 
@@ -211,8 +212,8 @@ public class SubjectsSetup : MonoBehaviour
 		{
 			if(Input.GetMouseButtonDown(0) && subjectsIsOpen == false)
 			{
-				// Adds one frame's delta while the button is down, which is the hold time compared
-				// at release.
+				// Adds the press frame's delta, which at 60 frames a second is already over
+				// touchTapTime, so a press and release on the button is a tap.
 				downTime += Time.deltaTime;
 			}
 			if(Input.GetMouseButtonUp(0) && subjectsIsOpen == false && downTime > ScreenInfo.touchTapTime)
@@ -308,8 +309,10 @@ public class SubjectsSetup : MonoBehaviour
 					{
 						selectedSubjectsJuniorBool[i] = false;
 						subjectsJuniorStyles[i] = TextStyles.langSSubHeading;
-						// The count goes down, but the recorded index in selectedSubjectsJunior is
-						// left in place.
+						// The row's index is taken out of selectedSubjectsJunior, and the later picks
+						// move up a slot, so the next pick fills the slot after the last one.
+						int slot = System.Array.IndexOf(selectedSubjectsJunior, i, 1, subjectsSelectedJunior);
+						System.Array.Copy(selectedSubjectsJunior, slot + 1, selectedSubjectsJunior, slot, subjectsSelectedJunior - slot);
 						subjectsSelectedJunior -= 1;
 
 						downTime = 0;
@@ -377,6 +380,8 @@ public class SubjectsSetup : MonoBehaviour
 					{
 						selectedSubjectsSeniorBool[i] = false;
 						subjectsSeniorStyles[i] = TextStyles.langSSubHeading;
+						int slot = System.Array.IndexOf(selectedSubjectsSenior, i, 1, subjectsSelectedSenior);
+						System.Array.Copy(selectedSubjectsSenior, slot + 1, selectedSubjectsSenior, slot, subjectsSelectedSenior - slot);
 						subjectsSelectedSenior -= 1;
 
 						downTime = 0;

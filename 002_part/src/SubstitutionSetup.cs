@@ -34,8 +34,8 @@ public class SubstitutionSetup : MonoBehaviour
 			}
 			if(Input.GetMouseButtonUp(0) && downTime > ScreenInfo.touchTapTime)
 			{
-				// Nothing in this class clears this flag again.
-				substitutionIsOpen = true;
+				// A second tap clears this flag again.
+				substitutionIsOpen = !substitutionIsOpen;
 				IsOpenIsTrue();
 				downTime = 0;
 			}

@@ -20,6 +20,11 @@ public class TeachersSetup : MonoBehaviour
 
 	int teachersSelected;
 
+	/// <summary>
+	/// The row whose tap opened TeacherSelect; the picked teacher is stored for it.
+	/// </summary>
+	int teacherRow;
+
 	// key press time
 	float downTime;
 
@@ -203,21 +208,24 @@ public class TeachersSetup : MonoBehaviour
 						if(TeacherSelect.teachersSelectIsOpen == false)
 						{
 							TeacherSelect.teachersSelectIsOpen = true;
+							teacherRow = i;
 						}
 
-						// A name is copied only if TeacherSelect already finished a pick. The tap
+						// A name is copied only if TeacherSelect already finished a pick, and goes
+						// to the row that opened the picker, not the row under this tap. The tap
 						// that opens the picker cannot copy anything on that same event.
 						if(TeacherSelect.retrieveTeacherInfo == true)
 						{
-							teacherForSubject[i] = TeacherSelect.selectedTeacher;
-							print(teacherForSubject[i]);
+							teacherForSubject[teacherRow] = TeacherSelect.selectedTeacher;
+							print(teacherForSubject[teacherRow]);
 							TeacherSelect.retrieveTeacherInfo = false;
 							TeacherSelect.teachersSelectIsOpen = false;
 						}
 
 						// The closing check compares the row count with the highest index. For
-						// example, junior closes after 11 distinct rows, not 12.
-						if(teachersSelected == gradeArrayLenght && TeacherSelect.teachersSelectIsOpen == false)
+						// example, junior closes after 11 distinct rows, not 12. The count can pass
+						// it while the picker is open, so any count from there on closes.
+						if(teachersSelected >= gradeArrayLenght && TeacherSelect.teachersSelectIsOpen == false)
 						{
 							game.SetActive(true);
 							teachersIsOpen = false;

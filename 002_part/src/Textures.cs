@@ -46,6 +46,8 @@ public class Textures : MonoBehaviour
 
 		// Uses the list-box array length for both arrays, so the information array needs at least
 		// as many entries.
+		staffListBoxTex = new Texture2D[amountStaff + 1];
+		staffInformationTex = new Texture2D[amountStaff + 1];
 		for (int index = 0; index <= amountStaff; index++) 
 		{
 			staffListBoxTex [index] = staffListBoxTexPub [index];
