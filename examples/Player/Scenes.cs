@@ -85,7 +85,7 @@ public static class Scenes
 				Add<ApkSizeTest>();
 				break;
 			case "encoding":
-				Add<qsaqsas>();
+				Add<EncodingTest>();
 				break;
 		}
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 using System;
 using System.Text;
 
-public class qsaqsas : MonoBehaviour {
+public class EncodingTest : MonoBehaviour {
 
 	void Start () {
 
