@@ -613,7 +613,6 @@ topBarRec = new Rect(0,0,topBarWidth,topBarHeight);
 	void SendMail ()
 	{
 		var email = MyEscapeURL (selectedMailAddress ?? string.Empty);
-		var subject = MyEscapeURL ("Subject");
 		var body = MyEscapeURL ("Please enter message...");
 
 		Application.OpenURL ("mailto:" + email + "?subject=&body=" + body);
